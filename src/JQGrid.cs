@@ -23,6 +23,7 @@ namespace JqGrid
         {
             _jqGridColName = jqGridColName;
             _jqGridColModelArrList = jqGridColModelArrList;
+            _strJqGrid = new StringBuilder();
         }
 
         /// <summary>
@@ -48,7 +49,7 @@ namespace JqGrid
                     for (int j = 0; j <= jqGridColModelArr.GetUpperBound(1); j++)
                     {
                         JqGridString.Append(jqGridColModelArr[i, j]);
-                        if (j < jqGridColModelArr.GetUpperBound(1)) JqGridString.Append(",");
+                        if (i < jqGridColModelArr.GetUpperBound(0) || j < jqGridColModelArr.GetUpperBound(1)) JqGridString.Append(",");
                     }
                 }
                 JqGridString.Append("}");

@@ -23,4 +23,19 @@ public class JqGridTests
     {
         Assert.Equal("{}", new JqGridJson(new string[0], new List<Dictionary<string, string>>()).JqGridJsonStr());
     }
+
+    [Fact]
+    public void BuildJQGridWritesColNamesAndColModel()
+    {
+        List<string[,]> colModelArrList = new List<string[,]>
+        {
+            new string[,] { { "\"name\":\"id\"", "\"width\":55" } },
+            new string[,] { { "\"name\":\"name\"" }, { "\"width\":90" } }
+        };
+        JQGrid grid = new JQGrid(new string[] { "Id", "Name" }, colModelArrList);
+        grid.BuildJQGrid();
+        Assert.Equal("""
+            "colNames":["Id","Name"],"colModel":[{"name":"id","width":55},{"name":"name","width":90}]
+            """, grid.JqGridString.ToString());
+    }
 }
